@@ -468,6 +468,8 @@ namespace obroRen
                 _cfgTextBookVersion = _iniHelper.ReadString("config", "tbVersion", "0");
                 _cfgTextBookDownloadFileSavePath = _iniHelper.ReadString("config", "tbFileSavePath", "default");
                 _cfgTextBookReNameType = _iniHelper.ReadString("config", "tbRenameType", "0");
+                _dataTextBookVersionAndJsonUrl = _iniHelper.ReadString("config", "tbVersionUrl", _dataTextBookVersionAndJsonUrl);
+                _dataTextBookDetailJsonUrl = _iniHelper.ReadString("config", "tbDetailUrl", _dataTextBookDetailJsonUrl);
                 _logHelperInfo.WriteLine("配置文件读取完成...");
                 _appDataPath = _appStartPath + "\\" + _appDataFileName;
                 if ((_cfgTextBookDownloadFileSavePath == "") || (_cfgTextBookDownloadFileSavePath == "default"))
