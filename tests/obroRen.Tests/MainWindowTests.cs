@@ -155,7 +155,7 @@ namespace obroRen.Tests
                 WithDialog<frmBookDownload>(() => Find<Button>(form, "btnDownTextBook").PerformClick(), d =>
                 {
                     state = Find<Label>(d, "lblStateValue").Text;
-                    if (!state.StartsWith("下载完成") && !state.StartsWith("无法获取")) return false;
+                    if (state == "-" || state.StartsWith("正在")) return false;
                     d.Close();
                     return true;
                 });
