@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using obroRen;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -28,6 +27,8 @@ namespace obroRen.Tests
         {
             if (Listening()) return;
             _server = Process.Start(new ProcessStartInfo("python3", "-m http.server --bind 127.0.0.1 8731 --directory \"" + StubsDir + "\"") { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            _server.BeginErrorReadLine();   // drains the request log, so the server never blocks on it
+            _server.BeginOutputReadLine();
             Harness.WaitFor(Listening);
         }
         public void Dispose()
