@@ -22,11 +22,12 @@ namespace libCommon
         }
         public void WriteLine(string text)
         {
-            string fileName = DateTime.Now.ToString("yyyy-MM-dd") + (_logFor == LOGFor.Error ? "_error" : "") + ".log";
+            DateTime now = DateTime.Now;
+            string fileName = now.ToString("yyyy-MM-dd") + (_logFor == LOGFor.Error ? "_error" : "") + ".log";
             lock (_lock)
             {
                 libCommon.CreateFolder(_logPath);
-                File.AppendAllText(Path.Combine(_logPath, fileName), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + " " + text + Environment.NewLine);
+                File.AppendAllText(Path.Combine(_logPath, fileName), now.ToString("yyyy-MM-dd HH:mm:ss.fff") + " " + text + Environment.NewLine);
             }
         }
     }
