@@ -63,13 +63,12 @@ namespace obroRen.Tests
             Directory.CreateDirectory(dir);
             return dir;
         }
-        public static string WriteConfig(string dir, string tbVersion, string versionUrl)
+        public static void WriteConfig(string dir, string tbVersion, string versionUrl)
         {
             string config = File.ReadAllText(Path.Combine(StandInServer.StubsDir, "config.ini"))
                 .Replace("tbVersion=0", "tbVersion=" + tbVersion)
                 .Replace(StandInServer.Url + "data_version.json", versionUrl);
             File.WriteAllText(Path.Combine(dir, "config.ini"), config);
-            return config;
         }
         public static frmMain Start(string dir, string versionUrl = null)
         {
