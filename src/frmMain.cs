@@ -527,8 +527,8 @@ namespace obroRen
                     MessageBox.Show("有新数据需要更新，更新过程请耐心等待。\r\n更新需要一些时间，请关注任务栏状态提示。\r\n点击确定，开始更新。’", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     _logHelperInfo.WriteLine("启动线程执行更新操作...");
                     // The download runs on a worker thread, so every control change reached from
-                    // getAllTextBooks has to go through the update* helpers, which marshal onto
-                    // the UI thread.
+                    // getAllTextBooks has to go through the update* helpers or BeginInvoke, which
+                    // marshal onto the UI thread.
                     _dataGetTextBookThread = new Thread(getAllTextBooks);
                     _dataGetTextBookThread.Start();
                 }
@@ -699,7 +699,7 @@ namespace obroRen
                 // fails before this point, the stored version stays old and the next start retries
                 // the download.
                 _iniHelper.WriteString("config", "tbVersion", _serverTextBookVersion);
-                loadTextBooksToDataGridView();
+                this.BeginInvoke(new MethodInvoker(loadTextBooksToDataGridView));
                 Console.WriteLine("事务处理完成");
             }
             catch (Exception ex)
@@ -708,7 +708,7 @@ namespace obroRen
             }
         }
         /// <summary>
-        /// Called on the UI thread from appInit or on the worker thread from getAllTextBooks. Rows
+        /// Runs on the UI thread, called from appInit or invoked from getAllTextBooks. Rows
         /// are rebuilt from the data file, never from the in-memory rows of the download. The
         /// edition list is collected from the file and bound to cbBanBen.
         /// </summary>

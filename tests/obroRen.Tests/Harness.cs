@@ -105,14 +105,12 @@ namespace obroRen.Tests
             return form;
         }
         /// <summary>
-        /// Waits for the status "加载完成" and for the end of the update thread, which goes on
-        /// enabling the filters after that status.
+        /// Waits for the status "加载完成", set on the UI thread in the same call that enables the
+        /// filters.
         /// </summary>
         public static void WaitLoaded(frmMain form)
         {
             WaitFor(() => Status(form, "tsslLblStateValue") == "加载完成");
-            Thread worker = (Thread)typeof(frmMain).GetField("_dataGetTextBookThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            WaitFor(() => worker == null || !worker.IsAlive);
         }
         public static void WaitFor(Func<bool> condition)
         {

@@ -12,6 +12,7 @@ namespace obroRen.Tests
         [Fact]
         public void FirstStartReadsEveryListAndSavesDbDat()
         {
+            Control.CheckForIllegalCrossThreadCalls = true;    // the update thread leaves the controls to the UI thread
             string dir = NewFolder();
             frmMain form = Start(dir, StandInServer.Url + "data_version.json");
             WaitLoaded(form);
