@@ -48,6 +48,7 @@ namespace obroRen
         /// Guards the SelectionChanged preview while the grid is being rebound, filtered or reset.
         /// </summary>
         private bool _dataGridViewSelectedShow = false;                                 // 是否响应dataGridView选择事件
+        private bool _dataWebBrowserEventsAdded = false;                                // 预览事件是否已绑定
 
         // init
         public static libLogHelper _logHelperInfo = null;
@@ -861,8 +862,9 @@ namespace obroRen
                 string imageUrl = picUrl + pageIndex.ToString() + ".jpg";
                 string html = "<html><body><style>body{margin:0;padding:0}</style><img src=\"" + imageUrl + "\" alt=\"" + textBookName + "-当前是：第" + pageIndex.ToString() + "页\" width=\"auto\" height=\"100%\" ></body></html>";
                 wbBookPageView.DocumentText = html;
-                // These handlers are attached on every call and never removed, so each page turn
-                // adds another pair of them.
+                // These handlers are attached on the first call only, so page turns add no more.
+                if (_dataWebBrowserEventsAdded) return;
+                _dataWebBrowserEventsAdded = true;
                 wbBookPageView.Navigating += (sender, e) =>
                 {
                     pictureBox1.Visible = true;
