@@ -706,6 +706,7 @@ namespace obroRen
             catch (Exception ex)
             {
                 _logHelperError.WriteLine("方法：getAllTextBooks，异常：" + ex.Message);
+                updateStatusLabelText(tsslLblStateValue, "教材库更新失败，请重新启动程序再试！");
             }
         }
         /// <summary>
