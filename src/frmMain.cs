@@ -134,9 +134,9 @@ namespace obroRen
             try
             {
                 _dataGridViewSelectedShow = false;
-                updateComboBoxlSelected(cbJieDuan, 0);
-                updateComboBoxlSelected(cbKeMu, 0);
-                updateComboBoxlSelected(cbBanBen, 0);
+                updateComboBoxSelected(cbJieDuan, 0);
+                updateComboBoxSelected(cbKeMu, 0);
+                updateComboBoxSelected(cbBanBen, 0);
                 txtKeyWord.Text = "";
                 if (dgvTextBookList.Rows.Count > 0)
                 {
@@ -437,9 +437,9 @@ namespace obroRen
                 }
                 _logHelperInfo.WriteLine("启动应用程序...");
                 updateStatusLabelText(tsslLblStateValue, "数据载入中，请稍候...");
-                updateComboBoxlEnabled(cbJieDuan, false);
-                updateComboBoxlEnabled(cbKeMu, false);
-                updateComboBoxlEnabled(cbBanBen, false);
+                updateComboBoxEnabled(cbJieDuan, false);
+                updateComboBoxEnabled(cbKeMu, false);
+                updateComboBoxEnabled(cbBanBen, false);
                 updateTextBoxEnabled(txtKeyWord, false);
                 updateButtonEnabled(btnReset, false);
                 // Column names must match the grid columns' DataPropertyName and the cell names
@@ -758,12 +758,12 @@ namespace obroRen
                 updateDataGridView(dgvTextBookList, _dataViewTextBook, Color.Bisque, Color.Beige);
                 updateStatusLabelText(tsslLblStateValue, "加载完成");
                 updateStatusLabelText(tsslLblTextBookCountValue, "共" + _dataTableTextBook.Rows.Count.ToString() + "册教材");
-                updateComboBoxlSelected(cbJieDuan, 0);
-                updateComboBoxlSelected(cbKeMu, 0);
-                updateComboBoxlSelected(cbBanBen, 0);
-                updateComboBoxlEnabled(cbJieDuan, true);
-                updateComboBoxlEnabled(cbKeMu, true);
-                updateComboBoxlEnabled(cbBanBen, true);
+                updateComboBoxSelected(cbJieDuan, 0);
+                updateComboBoxSelected(cbKeMu, 0);
+                updateComboBoxSelected(cbBanBen, 0);
+                updateComboBoxEnabled(cbJieDuan, true);
+                updateComboBoxEnabled(cbKeMu, true);
+                updateComboBoxEnabled(cbBanBen, true);
                 updateTextBoxEnabled(txtKeyWord, true);
                 updateButtonEnabled(btnReset, true);
                 gbviewbtnbox.Visible = false;
@@ -935,7 +935,7 @@ namespace obroRen
                 _logHelperError.WriteLine("方法：updateStatusLabelText，异常：" + ex.Message);
             }
         }
-        private void updateComboBoxlEnabled(ComboBox cboBox, bool Enabled)
+        private void updateComboBoxEnabled(ComboBox cboBox, bool Enabled)
         {
             try
             {
@@ -953,10 +953,10 @@ namespace obroRen
             }
             catch (Exception ex)
             {
-                _logHelperError.WriteLine("方法：updateComboBoxlEnabled，异常：" + ex.ToString());
+                _logHelperError.WriteLine("方法：updateComboBoxEnabled，异常：" + ex.ToString());
             }
         }
-        private void updateComboBoxlSelected(ComboBox cboBox, int selectedIndex)
+        private void updateComboBoxSelected(ComboBox cboBox, int selectedIndex)
         {
             try
             {
@@ -974,7 +974,7 @@ namespace obroRen
             }
             catch (Exception ex)
             {
-                _logHelperError.WriteLine("方法：updateComboBoxlSelected，异常：" + ex.ToString());
+                _logHelperError.WriteLine("方法：updateComboBoxSelected，异常：" + ex.ToString());
             }
         }
 
@@ -999,7 +999,7 @@ namespace obroRen
                 _logHelperError.WriteLine("方法：updateButtonEnabled，异常：" + ex.ToString());
             }
         }
-        private void updateTextBoxEnabled(TextBox txextBox, bool TrueAndFalse)
+        private void updateTextBoxEnabled(TextBox textBox, bool Enabled)
         {
             try
             {
@@ -1007,12 +1007,12 @@ namespace obroRen
                 {
                     this.Invoke(new MethodInvoker(delegate
                     {
-                        txextBox.Enabled = TrueAndFalse;
+                        textBox.Enabled = Enabled;
                     }));
                 }
                 else
                 {
-                    txextBox.Enabled = TrueAndFalse;
+                    textBox.Enabled = Enabled;
                 }
             }
             catch (Exception ex)
