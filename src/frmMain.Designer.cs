@@ -42,7 +42,7 @@ namespace obroRen
             this.lblKeMu = new System.Windows.Forms.Label();
             this.cbJieDuan = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.lblJianDuan = new System.Windows.Forms.Label();
+            this.lblJieDuan = new System.Windows.Forms.Label();
             this.msMain = new System.Windows.Forms.MenuStrip();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSettings = new System.Windows.Forms.ToolStripMenuItem();
@@ -181,7 +181,7 @@ namespace obroRen
             this.scMain.Panel1.Controls.Add(this.lblKeMu);
             this.scMain.Panel1.Controls.Add(this.cbJieDuan);
             this.scMain.Panel1.Controls.Add(this.label1);
-            this.scMain.Panel1.Controls.Add(this.lblJianDuan);
+            this.scMain.Panel1.Controls.Add(this.lblJieDuan);
             this.scMain.Panel1.Controls.Add(this.msMain);
             // 
             // scMain.Panel2
@@ -318,14 +318,14 @@ namespace obroRen
             this.label1.TabIndex = 1;
             this.label1.Text = "检索：";
             // 
-            // lblJianDuan
+            // lblJieDuan
             // 
-            this.lblJianDuan.AutoSize = true;
-            this.lblJianDuan.Location = new System.Drawing.Point(11, 39);
-            this.lblJianDuan.Name = "lblJianDuan";
-            this.lblJianDuan.Size = new System.Drawing.Size(44, 17);
-            this.lblJianDuan.TabIndex = 1;
-            this.lblJianDuan.Text = "阶段：";
+            this.lblJieDuan.AutoSize = true;
+            this.lblJieDuan.Location = new System.Drawing.Point(11, 39);
+            this.lblJieDuan.Name = "lblJieDuan";
+            this.lblJieDuan.Size = new System.Drawing.Size(44, 17);
+            this.lblJieDuan.TabIndex = 1;
+            this.lblJieDuan.Text = "阶段：";
             // 
             // msMain
             // 
@@ -629,7 +629,7 @@ namespace obroRen
         private System.Windows.Forms.SplitContainer scView;
         private System.Windows.Forms.DataGridView dgvTextBookList;
         private System.Windows.Forms.ComboBox cbJieDuan;
-        private System.Windows.Forms.Label lblJianDuan;
+        private System.Windows.Forms.Label lblJieDuan;
         private System.Windows.Forms.ComboBox cbKeMu;
         private System.Windows.Forms.Label lblKeMu;
         private System.Windows.Forms.ComboBox cbBanBen;
