@@ -146,8 +146,7 @@ namespace obroRen
                 }
                 gbviewbtnbox.Visible = false;
                 _dataTextBookImagePageIndex = 1;
-                string html = "<html><body></body></html>";
-                wbBookPageView.DocumentText = html;
+                wbBookPageView.DocumentText = "<html><body></body></html>";
                 updateStatusLabelText(tsslLblCurrentLineInfoValue, "-");
                 updateStatusLabelText(tsslLblTagsValue, "-");
                 _dataGridViewSelectedShow = true;
@@ -496,12 +495,11 @@ namespace obroRen
                 _dataTextBookJsonObj = JObject.Parse(respString);
                 // The version is kept so tbVersion can be written only after a successful save.
                 _serverTextBookVersion = _dataTextBookJsonObj["module_version"].ToString();
-                string textBookVersion = _cfgTextBookVersion;
                 _logHelperInfo.WriteLine("正在检测远程教材库是否存在更新...");
                 // A stored version of "0" always forces a refresh, even if the server reported
                 // "0". Any other mismatch with the server's module_version also forces one. When
                 // the versions match, the local data file is still rebuilt if it is missing.
-                if (textBookVersion == "0" || (textBookVersion != _serverTextBookVersion))
+                if (_cfgTextBookVersion == "0" || (_cfgTextBookVersion != _serverTextBookVersion))
                 {
                     // 有新教材
                     _logHelperInfo.WriteLine("发现远程教材库有更新，正在准备更新...");
